@@ -142,14 +142,14 @@ namespace SwitchMarsServer
             SysConfig sysConfig = new SysConfig();
             // CenterParent centres the modal dialog on this window.
             sysConfig.StartPosition = FormStartPosition.CenterParent;
-            sysConfig.ShowDialog();
+            sysConfig.ShowDialog(this);
         }
 
         private void ToolStripMenuItemProcConfig_Click(object sender, EventArgs e)
         {
             DetectConfig detectConfig = new DetectConfig();
             detectConfig.StartPosition = FormStartPosition.CenterParent;
-            detectConfig.ShowDialog();
+            detectConfig.ShowDialog(this);
         }
 
         private void ServerInstallMgr_FormClosing(object sender, FormClosingEventArgs e)
