@@ -142,14 +142,14 @@ namespace SwitchMarsServer
             SysConfig sysConfig = new SysConfig();
             // CenterParent centres the modal dialog on this window.
             sysConfig.StartPosition = FormStartPosition.CenterParent;
-            sysConfig.ShowDialog(this);
+            sysConfig.ShowDialog();
         }
 
         private void ToolStripMenuItemProcConfig_Click(object sender, EventArgs e)
         {
             DetectConfig detectConfig = new DetectConfig();
             detectConfig.StartPosition = FormStartPosition.CenterParent;
-            detectConfig.ShowDialog(this);
+            detectConfig.ShowDialog();
         }
 
         private void ServerInstallMgr_FormClosing(object sender, FormClosingEventArgs e)
