@@ -143,6 +143,7 @@ namespace SwitchMarsServer
             // CenterParent centres the modal dialog on this window.
             sysConfig.StartPosition = FormStartPosition.CenterParent;
             sysConfig.ShowDialog();
+            sysConfig.Dispose();
         }
 
         private void ToolStripMenuItemProcConfig_Click(object sender, EventArgs e)
@@ -150,6 +151,7 @@ namespace SwitchMarsServer
             DetectConfig detectConfig = new DetectConfig();
             detectConfig.StartPosition = FormStartPosition.CenterParent;
             detectConfig.ShowDialog();
+            detectConfig.Dispose();
         }
 
         private void ServerInstallMgr_FormClosing(object sender, FormClosingEventArgs e)

@@ -38,6 +38,8 @@ namespace SwitchMarsServer.Tests
             Assert.Single(Rows(dialog));
             Ui.Click(dialog, "button1");
             Ui.ChooseFile(dialog, exe);
+            // The click adds the row only once the file dialog's own loop has ended.
+            Ui.Until(() => Rows(dialog).Count == 2, "no row was added");
             ProcConfig added = Rows(dialog)[1];
             Assert.Equal("app.exe", added.ProcessName);
             Assert.True(Ui.Read(dialog, () => added.EditModel));

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,7 +21,7 @@ namespace SwitchMarsServer.Tests
         }
 
         [Fact]
-        public void MainWindowButtonsManageTheServiceAndTheStatusBarFollows()
+        public void MainWindowButtonsManageTheServiceTheStatusBarFollowsAndMenuDialogsAreDisposed()
         {
             string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SystemLog.log");
             File.Delete(log);
@@ -43,6 +44,18 @@ namespace SwitchMarsServer.Tests
             stateIs("未安装");
             Assert.Equal("卸载服务失败!", Press(main, "btnUninstall"));
             Assert.Equal(9, File.ReadAllLines(log).Length);
+
+            // The refresh loop runs by now; each menu dialog is disposed once closed.
+            foreach (string item in new[] { "ToolStripMenuItemSysConfig", "ToolStripMenuItemProcConfig" })
+            {
+                main.BeginInvoke(new Action(() => ((ToolStripMenuItem)Ui.Get(main, item)).PerformClick()));
+                Form dialog = Ui.CloseModal(main);
+                Ui.Until(() => dialog.IsDisposed, item + "'s dialog was not disposed");
+            }
+            // Closing the window ends the process, so it is hidden and its thread parked: Mono's
+            // drawing is not safe beside the forms that later tests open on other threads.
+            main.Invoke(new Action(main.Hide));
+            main.BeginInvoke(new Action(() => Thread.Sleep(Timeout.Infinite)));
         }
 
         private static string Press(Form form, string button)

@@ -61,6 +61,23 @@ namespace SwitchMarsServer.Tests
             });
         }
 
+        /// <summary>Closes the modal window that the form shows, once it is visible, and returns it.</summary>
+        public static Form CloseModal(Form form)
+        {
+            Form modal = null;
+            Answer(form, open =>
+            {
+                if (!open.Visible)
+                {
+                    return null;
+                }
+                modal = open;
+                open.Close();
+                return "";
+            });
+            return modal;
+        }
+
         /// <summary>Types path into the open file dialog and opens it, or cancels it when path is null.</summary>
         public static void ChooseFile(Form form, string path)
         {
