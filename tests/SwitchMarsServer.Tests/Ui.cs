@@ -61,16 +61,12 @@ namespace SwitchMarsServer.Tests
             });
         }
 
-        /// <summary>Closes the modal window that the form shows, once it is visible, and returns it.</summary>
+        /// <summary>Closes the modal window that the form shows and returns it.</summary>
         public static Form CloseModal(Form form)
         {
             Form modal = null;
             Answer(form, open =>
             {
-                if (!open.Visible)
-                {
-                    return null;
-                }
                 modal = open;
                 open.Close();
                 return "";
@@ -113,11 +109,12 @@ namespace SwitchMarsServer.Tests
             return result;
         }
 
+        /// <summary>The open modal window, once it is visible: under Mono, Close does nothing before that.</summary>
         private static Form Modal()
         {
             foreach (Form open in Application.OpenForms)
             {
-                if (open.Modal)
+                if (open.Modal && open.Visible)
                 {
                     return open;
                 }
