@@ -64,14 +64,11 @@ namespace SwitchMarsServer.Tests
         /// <summary>Closes the modal window that the form shows and returns it.</summary>
         public static Form CloseModal(Form form)
         {
-            Form modal = null;
-            Answer(form, open =>
+            return Answer(form, open =>
             {
-                modal = open;
                 open.Close();
-                return "";
+                return open;
             });
-            return modal;
         }
 
         /// <summary>Types path into the open file dialog and opens it, or cancels it when path is null.</summary>
@@ -102,9 +99,9 @@ namespace SwitchMarsServer.Tests
             }
         }
 
-        private static string Answer(Form form, Func<Form, string> answer)
+        private static T Answer<T>(Form form, Func<Form, T> answer) where T : class
         {
-            string result = null;
+            T result = null;
             Until(() => (result = Read(form, () => Modal() == null ? null : answer(Modal()))) != null, "no modal window opened");
             return result;
         }
